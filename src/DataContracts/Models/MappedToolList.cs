@@ -1,0 +1,6 @@
+namespace IXVANOR.Mapping.Tool.DataContracts.Models
+{
+    public class MappedToolList
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IXVANOR.Mapping.Tool.DataContracts
+{
+    public class RequestFilter
+    {
+    }
+}

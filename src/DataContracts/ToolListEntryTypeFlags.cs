@@ -1,0 +1,9 @@
+using System;
+
+namespace IXVANOR.Mapping.Tool.DataContracts
+{
+    [Flags]
+    public enum ToolListEntryTypeFlags
+    {
+    }
+}
