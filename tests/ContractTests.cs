@@ -14,6 +14,9 @@ namespace IXVANOR.Cam.DataService.Contracts.Tests
         private static ParameterInfo Parameter(string method, string name) =>
             Service.GetMethod(method).GetParameters().Single(p => p.Name == name);
 
+        private static object[] Signature(MethodInfo method) =>
+            method.GetParameters().Select(p => (object)(p.Name, p.ParameterType, p.HasDefaultValue, p.DefaultValue)).ToArray();
+
         [Fact]
         public void EveryOperationHasBlockingAndAsyncTwin()
         {
@@ -25,9 +28,7 @@ namespace IXVANOR.Cam.DataService.Contracts.Tests
                 var blocking = isAsync ? methods[method.Name.Substring(0, method.Name.Length - 5)] : method;
                 var twin = isAsync ? method : methods[method.Name + "Async"];
                 Assert.Equal(typeof(Task<>).MakeGenericType(blocking.ReturnType), twin.ReturnType);
-                Assert.Equal(
-                    blocking.GetParameters().Select(p => (p.Name, p.ParameterType, p.HasDefaultValue, p.DefaultValue)),
-                    twin.GetParameters().Select(p => (p.Name, p.ParameterType, p.HasDefaultValue, p.DefaultValue)));
+                Assert.Equal(Signature(blocking), Signature(twin));
             }
         }
 
