@@ -11,7 +11,7 @@ namespace IXVANOR.Cam.DataService.Contracts
         Pdf,
         Video,
         /// <summary>
-        /// Keine ReguliÃ¤ren Medien, nur Infos
+        /// Keine Reguliären Medien, nur Infos
         /// </summary>
         Metadata
     }
